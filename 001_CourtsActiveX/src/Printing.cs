@@ -253,7 +253,21 @@ namespace CourtsActiveX
         [ComVisibleAttribute(true)]
         public string PrintToLocalPrinterRawData(byte[] bytes)
         {
-            return "test";
+            try
+            {
+                using (streamToPrint = new StreamReader(new MemoryStream(bytes)))
+                {
+                    printFont = new Font("Courier New", 10);
+                    PrintDocument pd = new PrintDocument();
+                    pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+                    pd.Print();
+                }
+            }
+            catch (Exception err)
+            {
+                return (err.Message);
+            }
+            return "";
         }
 
         [ComVisibleAttribute(true)]
