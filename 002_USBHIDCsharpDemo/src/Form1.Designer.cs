@@ -748,6 +748,7 @@ namespace USBHID_Csharp_Demo
             this.axUSBHID1.Size = new System.Drawing.Size(56, 54);
             this.axUSBHID1.TabIndex = 84;
             this.axUSBHID1.CardDataChanged += new System.EventHandler(this.axUSBHID1_CardDataChanged);
+            this.axUSBHID1.CardDataError += new System.EventHandler(this.axUSBHID1_CardDataError);
             // 
             // Form1
             // 
@@ -799,6 +800,7 @@ namespace USBHID_Csharp_Demo
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form1";
             this.Text = "USB HID Swipe Demo";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
             this.Load += new System.EventHandler(this.Form1_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
