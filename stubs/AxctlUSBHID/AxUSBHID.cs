@@ -205,8 +205,9 @@ namespace AxctlUSBHID
         {
             byte[] reply = new byte[command.Length];
             Array.Copy(command, 1, reply, 1, command.Length - 1);
-            SwipeCommandOutput = BytesToHex(reply, " ");
-            return (string)SwipeCommandOutput;
+            string answer = BytesToHex(reply, " ");
+            SwipeCommandOutput = answer;
+            return answer;
         }
 
         private void pollTimer_Tick(object sender, EventArgs e)
