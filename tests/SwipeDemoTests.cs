@@ -74,11 +74,6 @@ namespace Tests
             return (T)form.Invoke(call);
         }
 
-        AxUSBHID Reader
-        {
-            get { return (AxUSBHID)form.Controls["axUSBHID1"]; }
-        }
-
         string Panel(string label)
         {
             return OnUi(() => form.Controls[label].Text);
@@ -150,7 +145,7 @@ namespace Tests
         [Fact]
         public void StartOpensThePortAndClosingClosesIt()
         {
-            AxUSBHID reader = Reader;
+            AxUSBHID reader = (AxUSBHID)form.Controls["axUSBHID1"];
             Assert.True(OnUi(() => reader.PortOpen));
             Click("clearBufferToolStripMenuItem");
             WaitFor(() => Panel("lblPortOpen") == "True" ? "open" : null);
