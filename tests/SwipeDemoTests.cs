@@ -249,12 +249,12 @@ namespace Tests
         {
             Click("uSBSwipeCommandToolStripMenuItem");
             Answer("Please enter command without length.", "01 41 42");
-            Assert.Equal("\0\u0002AB", MessageBoxText());
-            Assert.Equal("\0\u0002AB", Panel("lblSwipeCmdOutput"));
+            Assert.Equal("\u0002AB", MessageBoxText());
+            Assert.Equal("\u0002AB", Panel("lblSwipeCmdOutput"));
 
             Click("uSBSwipeCommandWithLenToolStripMenuItem");
             Answer("Please enter command with length.", "02 01 43");
-            Assert.Equal("\0\u0001C", MessageBoxText());
+            Assert.Equal("\u0001C", MessageBoxText());
 
             Click("uSBSwipeCommandToolStripMenuItem");
             Answer("Please enter command without length.", "not hex");

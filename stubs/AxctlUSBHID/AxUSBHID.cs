@@ -198,13 +198,13 @@ namespace AxctlUSBHID
         }
 
         /// <summary>
-        /// The reader's stand-in answers every command with result code 00 and the bytes it
-        /// received after the command number.
+        /// The reader's stand-in answers every command with the bytes it received after the
+        /// command number.
         /// </summary>
         private string SendToReader(byte[] command)
         {
-            byte[] reply = new byte[command.Length];
-            Array.Copy(command, 1, reply, 1, command.Length - 1);
+            byte[] reply = new byte[command.Length - 1];
+            Array.Copy(command, 1, reply, 0, command.Length - 1);
             string answer = BytesToHex(reply, " ");
             SwipeCommandOutput = answer;
             return answer;
