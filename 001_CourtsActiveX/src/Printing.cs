@@ -72,6 +72,10 @@ namespace CourtsActiveX
                 return "true";
             }
             catch (Exception e) {
+                if (g_posPrinter != null)
+                {
+                    ReleasePrinter();
+                }
                 return e.ToString(); ;
             }
 
@@ -104,7 +108,7 @@ namespace CourtsActiveX
 
                 int nxErr = g_posPrinter.BeginInsertion(6000);
 
-                if (nxErr != (int)OPOSPOSPrintLibrary.OPOS_E_TIMEOUT)
+                if (nxErr == (int)OPOSPOSPrintLibrary.OPOS_SUCCESS)
                 {
                     g_posPrinter.EndInsertion();
 
@@ -137,8 +141,11 @@ namespace CourtsActiveX
 
             }
             catch (Exception e) {
-                SlipRemove();
-                ReleasePrinter();
+                if (g_posPrinter != null)
+                {
+                    SlipRemove();
+                    ReleasePrinter();
+                }
                 return e.ToString();
             }
         }
@@ -148,7 +155,9 @@ namespace CourtsActiveX
         
         public string PrintPicture(string sImage, int printStation)
         {
-            Bitmap bp = ConvertTo16bpp(Base64ToImage(sImage));
+            Image image = Base64ToImage(sImage);
+            Bitmap bp = ConvertTo16bpp(image);
+            image.Dispose();
             string sFolder = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath) + "\\clerksignature";
             if (!Directory.Exists(sFolder))
             {
@@ -164,6 +173,7 @@ namespace CourtsActiveX
 
             string sFileName = sFolder + "\\" + "Signature" + sFileExtension;
             bp.Save(sFileName, format);
+            bp.Dispose();
             int height = -1;
             return g_posPrinter.PrintBitmap(printStation, sFileName, 325, height).ToString();
 
@@ -212,6 +222,7 @@ namespace CourtsActiveX
                 {
                     proc.WaitForInputIdle();
                     proc.CloseMainWindow();
+                    proc.Dispose();
                 }
 
             }

@@ -8,6 +8,7 @@ namespace POS.Devices
     {
         PTR_S_RECEIPT = 2,
         PTR_S_SLIP = 4,
+        OPOS_SUCCESS = 0,
         OPOS_E_TIMEOUT = 112
     }
 

@@ -18,8 +18,7 @@ namespace CourtsActiveX.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=203.0.113.10\\acc;Initial Catalog=Courts;Persist Security Info=True;U" +
-            "ser ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=203.0.113.10\\acc;Initial Catalog=Courts;Integrated Security=True")]
         public string Conn {
             get {
                 return ((string)(this["Conn"]));
