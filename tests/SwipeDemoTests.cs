@@ -217,6 +217,11 @@ namespace Tests
             Answer("Please enter Length or terminating character.", "8");
             Assert.Equal("00000000", MessageBoxText());
 
+            Click("track1ToolStripMenuItem1");
+            Answer("Please enter Reference Character.", "^");
+            Answer("Please enter Displacement.", "one");
+            Assert.Contains("FormatException", MessageBoxText());
+
             Click("track3ToolStripMenuItem");
             Answer("Please enter Reference Character.", "^");
             Answer("Please enter Displacement.", null);

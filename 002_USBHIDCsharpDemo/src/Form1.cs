@@ -315,9 +315,16 @@ namespace USBHID_Csharp_Demo
             {
                 // Convert.ToDecimal parses with the current culture, and the cast to short
                 // truncates toward zero, so "5.9" gives 5 and "-2.5" gives -2. Text outside
-                // -32768..32767 throws OverflowException. This line sits outside the try below, so
-                // a bad entry here is not reported by that catch.
-                disp = (short)Convert.ToDecimal(Form1.inputString);
+                // -32768..32767 throws OverflowException. A bad entry is shown and ends the command.
+                try
+                {
+                    disp = (short)Convert.ToDecimal(Form1.inputString);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                    return;
+                }
             }
             else
             {
@@ -395,7 +402,15 @@ namespace USBHID_Csharp_Demo
 
             if (Form1.inputResult == 1)
             {
-                disp = (short)Convert.ToDecimal(Form1.inputString);
+                try
+                {
+                    disp = (short)Convert.ToDecimal(Form1.inputString);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                    return;
+                }
             }
             else
             {
@@ -471,7 +486,15 @@ namespace USBHID_Csharp_Demo
 
             if (Form1.inputResult == 1)
             {
-                disp = (short)Convert.ToDecimal(Form1.inputString);
+                try
+                {
+                    disp = (short)Convert.ToDecimal(Form1.inputString);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                    return;
+                }
             }
             else
             {
@@ -549,7 +572,15 @@ namespace USBHID_Csharp_Demo
 
             if (Form1.inputResult == 1)
             {
-                disp = (short)Convert.ToDecimal(Form1.inputString);
+                try
+                {
+                    disp = (short)Convert.ToDecimal(Form1.inputString);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                    return;
+                }
             }
             else
             {
@@ -625,7 +656,15 @@ namespace USBHID_Csharp_Demo
 
             if (Form1.inputResult == 1)
             {
-                disp = (short)Convert.ToDecimal(Form1.inputString);
+                try
+                {
+                    disp = (short)Convert.ToDecimal(Form1.inputString);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                    return;
+                }
             }
             else
             {
@@ -701,7 +740,15 @@ namespace USBHID_Csharp_Demo
 
             if (Form1.inputResult == 1)
             {
-                disp = (short)Convert.ToDecimal(Form1.inputString);
+                try
+                {
+                    disp = (short)Convert.ToDecimal(Form1.inputString);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                    return;
+                }
             }
             else
             {
