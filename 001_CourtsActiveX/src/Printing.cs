@@ -65,7 +65,7 @@ namespace CourtsActiveX
                 bool enable = g_posPrinter.DeviceEnabled; 
 
                 text = text + ENTER + ENTER + ENTER + ENTER + ENTER + ENTER + ENTER;
-                int nxErr = g_posPrinter.PrintNormal((int)OPOSPOSPrintLibrary.PTR_S_RECEIPT, text);
+                g_posPrinter.PrintNormal((int)OPOSPOSPrintLibrary.PTR_S_RECEIPT, text);
                 g_posPrinter.CutPaper(95);
                 ReleasePrinter();
 
@@ -76,7 +76,7 @@ namespace CourtsActiveX
                 {
                     ReleasePrinter();
                 }
-                return e.ToString(); ;
+                return e.ToString();
             }
 
         }
@@ -174,8 +174,8 @@ namespace CourtsActiveX
             string sFileName = sFolder + "\\" + "Signature" + sFileExtension;
             bp.Save(sFileName, format);
             bp.Dispose();
-            int height = -1;
-            return g_posPrinter.PrintBitmap(printStation, sFileName, 325, height).ToString();
+            int alignment = -1;
+            return g_posPrinter.PrintBitmap(printStation, sFileName, 325, alignment).ToString();
 
         }
 
